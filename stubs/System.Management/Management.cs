@@ -35,7 +35,7 @@ namespace System.Management
         public object this[string propertyName]
         {
             get { return properties[propertyName]; }
-            set { properties[propertyName] = value; }
+            internal set { properties[propertyName] = value; }
         }
     }
 
