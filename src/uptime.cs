@@ -12,8 +12,8 @@ namespace Uptime
             string dateTimeString;
             System.DateTime objDateTime;
 
-            ManagementClass operatingSystemClass = new ManagementClass("Win32_OperatingSystem");
-            ManagementObjectCollection operatingSystems = operatingSystemClass.GetInstances();
+            using ManagementClass operatingSystemClass = new ManagementClass("Win32_OperatingSystem");
+            using ManagementObjectCollection operatingSystems = operatingSystemClass.GetInstances();
 
             TimeSpan result = new TimeSpan();
 
@@ -25,6 +25,7 @@ namespace Uptime
                 {
                     result = Microsoft.VisualBasic.DateAndTime.Now.Subtract(objDateTime);
                 }
+                operatingSystem.Dispose();
             }
             return result;
         }

@@ -19,7 +19,6 @@ namespace Uptime.Tests
             return Process.Start(start).StandardOutput.ReadToEnd();
         }
 
-        // WMI's boot time carries an offset from UTC, which counts only outside UTC.
         [Theory]
         [InlineData("UTC")]
         [InlineData("America/New_York")]

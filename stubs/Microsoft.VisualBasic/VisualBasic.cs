@@ -1,5 +1,4 @@
-// Stand-in for the Visual Basic runtime library (Microsoft.VisualBasic.dll), of which Debian's Mono
-// has only a reference copy: just the members that Uptime calls.
+// Stand-in for the Visual Basic runtime library (Microsoft.VisualBasic.dll), which Debian's Mono lacks at run time.
 using System;
 using System.Reflection;
 
