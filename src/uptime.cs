@@ -19,7 +19,7 @@ namespace Uptime
 
             foreach (ManagementObject operatingSystem in operatingSystems)
             {
-                dateTimeString = (string)operatingSystem["LastbootUpTime"];
+                dateTimeString = (string)operatingSystem["LastBootUpTime"];
                 objDateTime = ManagementDateTimeConverter.ToDateTime(dateTimeString);
                 if (System.DateTime.Compare(objDateTime, System.DateTime.MinValue) != 0)
                 {
